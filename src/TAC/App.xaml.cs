@@ -110,7 +110,7 @@ namespace TAC
 		{
 			var currentProcess = Process.GetCurrentProcess();
 
-			bool shouldCleanUp = false;
+			bool isOtherTACProcessRunning = false;
 			Process[] processes = Process.GetProcesses();
 			foreach (var process in processes)
 			{
@@ -121,7 +121,7 @@ namespace TAC
 				{
 					if (process.Id != currentProcess.Id)
 					{
-						shouldCleanUp = true;
+						isOtherTACProcessRunning = true;
 						break;
 					}
 				}
@@ -129,7 +129,7 @@ namespace TAC
 
 			// Files are deleted only when no such other process was found. Files or folders that
 			// cannot be deleted are skipped silently.
-			if (!shouldCleanUp && Directory.Exists(tempFolder))
+			if (!isOtherTACProcessRunning && Directory.Exists(tempFolder))
 			{
 				foreach (var file in Directory.GetFiles(tempFolder))
 				{
