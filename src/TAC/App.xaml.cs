@@ -111,8 +111,7 @@ namespace TAC
 			var currentProcess = Process.GetCurrentProcess();
 
 			bool isOtherTACProcessRunning = false;
-			Process[] processes = Process.GetProcesses();
-			foreach (var process in processes)
+			foreach (var process in Process.GetProcesses())
 			{
 				// Another process named TACX (any case) or TACViewerX (exact case) sets the flag.
 				// The current process is excluded by Id.
